@@ -1,0 +1,5 @@
+namespace MideVio.Neo.ModelData
+{
+    #region Public Classes
+    #endregion
+}
