@@ -1,5 +1,0 @@
-namespace MideVio.Neo.ModelData
-{
-    #region Public Classes
-    #endregion
-}
