@@ -481,7 +481,7 @@ namespace MideVio.Neo.ModelData
         /// <summary>
         /// Without this initializer the type would be None, the enum's zero value.
         /// </summary>
-        public RouteType Type = RouteType.Main; ///Modified field
+        public RouteType Type = RouteType.Main; //Modified field
         public string RefRouteId;
         public RouteDetail[] RouteDetails;
         public int ValidityStartTime;
@@ -570,11 +570,11 @@ namespace MideVio.Neo.ModelData
     public class SupplyDetail
     {
         public string SupplierId;
-        public double MinOrderQty = 0.0; ///Modified field
+        public double MinOrderQty = 0.0; //Modified field
         /// <summary>
         /// Starts at -1, not 0, so an unset maximum can be told apart from an explicit zero.
         /// </summary>
-        public double MaxOrderQty = -1.0; ///Modified field
+        public double MaxOrderQty = -1.0; //Modified field
         public double PackQty = 0.0; // Modified field
         public double Quota;
         public PriorityType Priority;
