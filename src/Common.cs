@@ -717,9 +717,6 @@ namespace MideVio.Neo.ModelData
         OptimalSchedule
     }
 
-    /// <summary>
-    /// Summary description for Types.
-    /// </summary>
     public enum OrderFulfillmentRuleType
     {
         Undefined,
@@ -741,14 +738,11 @@ namespace MideVio.Neo.ModelData
     }
 
     /// <summary>
-    /// Summary description for Types.
+    /// None is 0, then Highest is 1 through Lowest 5, so a smaller nonzero value means higher
+    /// priority.
     /// </summary>
     public enum PriorityType
     {
-        /// <summary>
-        /// None is 0, then Highest is 1 through Lowest 5, so a smaller nonzero value means higher
-        /// priority.
-        /// </summary>
         None,
         Highest,
         High,
@@ -757,9 +751,6 @@ namespace MideVio.Neo.ModelData
         Lowest
     }
 
-    /// <summary>
-    /// Summary description for Types.
-    /// </summary>
     public enum ProcessCompletionType
     {
         Success,
@@ -767,9 +758,6 @@ namespace MideVio.Neo.ModelData
         OtherError
     }
 
-    /// <summary>
-    /// Summary description for Types.
-    /// </summary>
     public enum ResourceType
     {
         None,
@@ -792,12 +780,12 @@ namespace MideVio.Neo.ModelData
         PurchasingCost
     }
 
+    /// <summary>
+    /// The codes are explicit, so reordering members keeps 100 to 107 unchanged. None stays 0.
+    /// </summary>
     public enum ViolatedConstraintType
     {
         None,
-        /// <summary>
-        /// The codes are explicit, so reordering members keeps 100 to 107 unchanged. None stays 0.
-        /// </summary>
         SupplierMinOrderQtyNotMet = 100,
         SupplierMaxOrderQtyExceeded = 101,
         SupplierQuotaExceeded = 102,

@@ -5,8 +5,9 @@ namespace MideVio.Neo.ModelData
 {
 
 	/// <summary>
-	/// Summary description for Interfaces.
-	/// </summary>	
+	/// The output arrays are set-only. The writer reports back only through Status and
+	/// StatusDescription.
+	/// </summary>
 	public interface IPlanDataWriter
 	{		
 		#region Methods
@@ -17,10 +18,6 @@ namespace MideVio.Neo.ModelData
 
 		#region Properties
 		
-		/// <summary>
-		/// The output arrays are set-only. The writer reports back only through Status and
-		/// StatusDescription.
-		/// </summary>
 		Schedule[] ScheduleData
 		{
 			set;
