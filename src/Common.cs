@@ -82,30 +82,18 @@ namespace MideVio.Neo.ModelData
             if (dataBlockElements == null || dataBlockElements.Length == 0)
                 throw new NullReferenceException(StringResources.NeoModelDataBuilderXML_ModelDataBuilder_DataBlockElementsNotInitialized);
 
-            // Set only so the variable is definitely assigned. The found flag, not this value,
-            // decides the result.
-            DataBlockElement tempElement = dataBlockElements[0];
-            bool found = false;
-
             // Linear scan. With duplicate block names the first match wins. The comparison is
             // ordinal and case-sensitive, and an element with a null BlockName throws before any
             // later element is checked.
             foreach (DataBlockElement element in dataBlockElements)
             {
                 if (element.BlockName.Equals(blockName))
-                {
-                    tempElement = element;
-                    found = true;
-                    break;
-                }
+                    return element;
             }
 
             // A missing name throws instead of returning a default element, because the struct
             // cannot be null.
-            if (found)
-                return tempElement;
-            else
-                throw new ApplicationException(StringResources.NeoModelDataBuilderXML_ModelDataBuilder_DataBlockElementNotFound(blockName));
+            throw new ApplicationException(StringResources.NeoModelDataBuilderXML_ModelDataBuilder_DataBlockElementNotFound(blockName));
         }
     }
     /// <summary>
